@@ -8,6 +8,7 @@ namespace Obsalin
     {
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.Tab1 = new UITabControl { Name = "Tab1", Dock = DockStyle.Fill };
             this.TabOptions = new TabPage { Name = "TabOptions" };
             this.TabFilters = new TabPage { Name = "TabFilters" };
