@@ -100,11 +100,12 @@ public class FormTests
             Assert.Equal("85" + separator + "87", cfg.FilterPhoneInitial);
             Assert.Equal(part + "85" + after + Module1.SERT("纟纓", 676560563) + part + "87" + after + closing, info.Text);
 
+            string closingAlone = Module1.SERT("", 1492610271) + closing;
             format.SelectedIndex = -1;
-            Assert.Equal(Module1.SERT("", 1492610271) + closing, info.Text);
+            Assert.Equal(closingAlone, info.Text);
             format.SelectedIndex = 0;
             filter.Text = "";
-            Assert.Equal(Module1.SERT("", 1492610271) + closing, info.Text);
+            Assert.Equal(closingAlone, info.Text);
         }
     }
 
