@@ -118,7 +118,7 @@ namespace Obsalin
             LblOptions.Text = cTranslate.Options;
             IsSaveOnlyHasPhone.Text = cTranslate.IsSaveOnlyHasPhone;
             LblInterval.Text = cTranslate.Interval;
-            LblIntervalList.Text = cTranslate.GetDetail;
+            LblIntervalList.Text = cTranslate.GetList;
             LblIntervalNextPage.Text = cTranslate.NextPage;
             LblIntervalDetail.Text = cTranslate.GetDetail;
             LblSecond1.Text = cTranslate.Seconds;

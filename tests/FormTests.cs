@@ -48,6 +48,7 @@ public class FormTests
             Assert.Equal("ann||+353 8x xxx xxxx|85|2|3|4|6|7|9|a.ie|True", Fields(form));
             Assert.Equal(BaseConfig<CT>.Current.Options, form.Text);
             Assert.Equal(BaseConfig<CT>.Current.ResetDefault, Get<Button>(form, "BtnReset").Text);
+            Assert.NotEqual(Get<Label>(form, "LblIntervalDetail").Text, Get<Label>(form, "LblIntervalList").Text);
         }
     }
 
