@@ -8,7 +8,7 @@ namespace Obsalin
     {
         private AppSession Session;
 
-        private bool SdhInit;
+        private bool IsLoaded;
 
         private System.ComponentModel.IContainer components;
         private UITabControl Tab1;
@@ -62,13 +62,13 @@ namespace Obsalin
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
         private void FrmLocantoIeSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
-            SdhInit = true;
+            IsLoaded = true;
             SetFilterPhoneInitial();
         }
                 
@@ -85,7 +85,7 @@ namespace Obsalin
 
         private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
         {
-            if (SdhInit) SetFilterPhoneInitial();
+            if (IsLoaded) SetFilterPhoneInitial();
         }
 
         public void SetCfg(AppSettings cfg)
