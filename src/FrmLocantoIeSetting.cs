@@ -137,16 +137,16 @@ namespace Obsalin
                 if (!string.IsNullOrEmpty(PhoneFormat.Text)
                     && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    string tmp = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("篕", 968719357), Module1.SERT("鍣", 1455657802));
+                    string formatPart = StringHelper.GetBetween(PhoneFormat.Text, Module1.SERT("篕", 968719357), Module1.SERT("鍣", 1455657802));
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        string[] mfs = FilterPhoneInitial.Text.Split(Module1.SERT("\uF8EA", 1248524497), StringSplitOptions.None);
-                        List<string> mfs2 = new List<string>();
-                        foreach (string mf in mfs)
+                        string[] prefixes = FilterPhoneInitial.Text.Split(Module1.SERT("\uF8EA", 1248524497), StringSplitOptions.None);
+                        List<string> tipLines = new List<string>();
+                        foreach (string prefix in prefixes)
                         {
-                            mfs2.Add(tmp + mf + Module1.SERT("퇘퇘", 126013856));
+                            tipLines.Add(formatPart + prefix + Module1.SERT("퇘퇘", 126013856));
                         }
-                        tip = string.Join(Module1.SERT("纟纓", 676560563), mfs2);
+                        tip = string.Join(Module1.SERT("纟纓", 676560563), tipLines);
                     }
                 }
             }
