@@ -8,9 +8,7 @@ namespace Obsalin
         [STAThread]
         private static void Main()
         {
-            AppSettings cfg = new AppSettings();
-            AppSession session = new AppSession("", "", cfg);
-            Application.Run(new FrmLocantoIeSetting(session));
+            Application.Run(new FrmLocantoIeSetting(new AppSession("", "", new AppSettings())));
         }
     }
 }
