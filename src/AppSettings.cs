@@ -25,8 +25,8 @@ namespace Obsalin
             this.Username = "";
             this.Password = "";
 
-            this.PhoneFormat = global::Module1.SERT("", 275413148);
-            this.FilterPhoneInitial = global::Module1.SERT("ⓁⓉⓊ", 2096440562);
+            this.PhoneFormat = Module1.SERT("", 275413148);
+            this.FilterPhoneInitial = Module1.SERT("ⓁⓉⓊ", 2096440562);
             this.IsSaveOnlyHasPhone = false;
             this.IntervalListMin = 1;
             this.IntervalListMax = 5;
@@ -34,7 +34,7 @@ namespace Obsalin
             this.IntervalNextPageMax = 5;
             this.IntervalDetailMin = 1;
             this.IntervalDetailMax = 5;
-            this.FilterUrls = global::Module1.SERT("", 817665347);
+            this.FilterUrls = Module1.SERT("", 817665347);
         }
     }
 }
